@@ -39,7 +39,7 @@ public class cnAvatarSkill : MonoBehaviour {
 		}
 	}
 	
-	private void CallSkill(int iSkill) {
+	public void CallSkill(int iSkill) {
 		Logger.Log("CallSkill " + iSkill);
 		
 		sP_CL2FE_REQ_PC_LAUNCHER Msg = new sP_CL2FE_REQ_PC_LAUNCHER();

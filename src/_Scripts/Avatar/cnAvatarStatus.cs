@@ -103,3 +103,11 @@ public class AvatarAttrib
 		iDefenseRat = avaCopy.iDefenseRat;
 	}
 }
+
+
+public class cnAvatarStatus {
+	public enum MoveType {
+		Normal,
+		Skill,
+	}
+}
