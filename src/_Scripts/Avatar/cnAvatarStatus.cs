@@ -104,7 +104,6 @@ public class AvatarAttrib
 	}
 }
 
-
 public class cnAvatarStatus {
 	public enum MoveType {
 		Normal,
