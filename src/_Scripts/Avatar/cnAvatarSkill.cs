@@ -44,7 +44,6 @@ public class cnAvatarSkill : MonoBehaviour {
 		
 		sP_CL2FE_REQ_PC_LAUNCHER Msg = new sP_CL2FE_REQ_PC_LAUNCHER();
 		Vector3 to = Vector3.zero;
-		Vector3 fe = new Vector3(0, 0, 0);
 		if( iSkill == 1 ) {					// 연사 공격
 			iCurSkill = 1;
 		
@@ -56,8 +55,7 @@ public class cnAvatarSkill : MonoBehaviour {
 			Vector3 v = transform.position + u * ((float)Msg.iSpeed/100);
 			CoordUtil.ClientToServer( ref Msg.iVX, ref Msg.iVY, ref Msg.iVZ, ref v );
 
-			Vector3 vv = transform.position;
-			Vector3 vvv = new Vector3(vv.x, transform.position.y, transform.position.z);
+			Vector3 vvv = transform.position;
 			CoordUtil.ClientToServer( ref Msg.iX, ref Msg.iY, ref Msg.iZ, ref vvv );
 			
 			Msg.iCliTime = (ulong)iSkill + 40000;
@@ -75,8 +73,7 @@ public class cnAvatarSkill : MonoBehaviour {
 			Vector3 v = transform.position + u * ((float)Msg.iSpeed/100);
 			CoordUtil.ClientToServer( ref Msg.iVX, ref Msg.iVY, ref Msg.iVZ, ref v );
 
-			Vector3 vv = transform.position;
-			Vector3 vvv = new Vector3(vv.x, transform.position.y, transform.position.z);
+			Vector3 vvv = transform.position;
 			CoordUtil.ClientToServer( ref Msg.iX, ref Msg.iY, ref Msg.iZ, ref vvv );
 			
 			Msg.iCliTime = (ulong)iSkill + 0;
@@ -95,8 +92,7 @@ public class cnAvatarSkill : MonoBehaviour {
 			Vector3 v = transform.position + u * ((float)Msg.iSpeed/100);
 			CoordUtil.ClientToServer( ref Msg.iVX, ref Msg.iVY, ref Msg.iVZ, ref v );
 
-			Vector3 vv = transform.position;
-			Vector3 vvv = new Vector3(vv.x, transform.position.y, transform.position.z);
+			Vector3 vvv = transform.position;
 			CoordUtil.ClientToServer( ref Msg.iX, ref Msg.iY, ref Msg.iZ, ref vvv );
 			
 			Msg.iCliTime = (ulong)iSkill + 60000;
@@ -116,8 +112,7 @@ public class cnAvatarSkill : MonoBehaviour {
 			CoordUtil.ClientToServer( ref Msg.iVX, ref Msg.iVY, ref Msg.iVZ, ref v );
 
 			
-			Vector3 vv = transform.position;
-			Vector3 vvv = new Vector3(vv.x, transform.position.y, transform.position.z);
+			Vector3 vvv = transform.position;
 			CoordUtil.ClientToServer( ref Msg.iX, ref Msg.iY, ref Msg.iZ, ref vvv );
 			
 			Msg.iCliTime = (ulong)iSkill + 0;
