@@ -55,8 +55,8 @@ public class cnAvatarSkill : MonoBehaviour {
 			Vector3 v = transform.position + u * ((float)Msg.iSpeed/100);
 			CoordUtil.ClientToServer( ref Msg.iVX, ref Msg.iVY, ref Msg.iVZ, ref v );
 
-			Vector3 vvv = transform.position;
-			CoordUtil.ClientToServer( ref Msg.iX, ref Msg.iY, ref Msg.iZ, ref vvv );
+			Vector3 vPos = transform.position;
+			CoordUtil.ClientToServer( ref Msg.iX, ref Msg.iY, ref Msg.iZ, ref vPos );
 			
 			Msg.iCliTime = (ulong)iSkill + 40000;
 
@@ -73,8 +73,8 @@ public class cnAvatarSkill : MonoBehaviour {
 			Vector3 v = transform.position + u * ((float)Msg.iSpeed/100);
 			CoordUtil.ClientToServer( ref Msg.iVX, ref Msg.iVY, ref Msg.iVZ, ref v );
 
-			Vector3 vvv = transform.position;
-			CoordUtil.ClientToServer( ref Msg.iX, ref Msg.iY, ref Msg.iZ, ref vvv );
+			Vector3 vPos = transform.position;
+			CoordUtil.ClientToServer( ref Msg.iX, ref Msg.iY, ref Msg.iZ, ref vPos );
 			
 			Msg.iCliTime = (ulong)iSkill + 0;
 			
@@ -92,8 +92,8 @@ public class cnAvatarSkill : MonoBehaviour {
 			Vector3 v = transform.position + u * ((float)Msg.iSpeed/100);
 			CoordUtil.ClientToServer( ref Msg.iVX, ref Msg.iVY, ref Msg.iVZ, ref v );
 
-			Vector3 vvv = transform.position;
-			CoordUtil.ClientToServer( ref Msg.iX, ref Msg.iY, ref Msg.iZ, ref vvv );
+			Vector3 vPos = transform.position;
+			CoordUtil.ClientToServer( ref Msg.iX, ref Msg.iY, ref Msg.iZ, ref vPos );
 			
 			Msg.iCliTime = (ulong)iSkill + 60000;
 			
@@ -112,8 +112,8 @@ public class cnAvatarSkill : MonoBehaviour {
 			CoordUtil.ClientToServer( ref Msg.iVX, ref Msg.iVY, ref Msg.iVZ, ref v );
 
 			
-			Vector3 vvv = transform.position;
-			CoordUtil.ClientToServer( ref Msg.iX, ref Msg.iY, ref Msg.iZ, ref vvv );
+			Vector3 vPos = transform.position;
+			CoordUtil.ClientToServer( ref Msg.iX, ref Msg.iY, ref Msg.iZ, ref vPos );
 			
 			Msg.iCliTime = (ulong)iSkill + 0;
 			
